@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Zentevik.Obtedex.TherapyDataContainers.DataParsing.Interfaces
+{
+    public interface IEncodable
+    {
+        IList<byte> Encode();
+    }
+}
