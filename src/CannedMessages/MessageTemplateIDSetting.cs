@@ -12,11 +12,7 @@ namespace Zentevik.Obtedex.TherapyDataContainers.DeviceMessaging.CannedMessages
             MessageIdentifier = messageIdentifier;
         }
 
-        /// <summary>
-        /// This id is CustomMessageSettings.ControlSetting, 0x14, which has the same value as
-        /// CannedMessageSettings.MessageTemplateIDSetting.
-        /// </summary>
-        public override int ID => (int) CustomMessageSettings.ControlSetting;
+        public override int ID => (int) CannedMessageSettings.MessageTemplateIDSetting;
 
         public override int Size => 1;
 
